@@ -1,5 +1,4 @@
 using System.Diagnostics;
-using System.IO;
 using Xunit;
 
 namespace CSharp_MD5 {
@@ -17,7 +16,7 @@ namespace CSharp_MD5 {
 
         [Fact]
         public void ProgramaMostraHashESaiComCodigo1SemVerificar() {
-            string dll = Path.Combine(Path.GetDirectoryName(typeof(TrataHash).Assembly.Location), "CSharp_MD5.dll");
+            string dll = typeof(TrataHash).Assembly.Location;
             ProcessStartInfo inicio = new ProcessStartInfo("dotnet", "\"" + dll + "\"") {
                 RedirectStandardInput = true,
                 RedirectStandardOutput = true
