@@ -4,7 +4,7 @@ namespace CSharp_MD5 {
     class Program {
         static void Main(string[] args) {
             Console.WriteLine("Informe a Senha: ");
-            string senhaUsuario = Console.ReadLine();
+            string senhaUsuario = Console.ReadLine() ?? "";
 
             string descricao = TrataHash.GeraMD5Hash(senhaUsuario);
 
@@ -15,7 +15,7 @@ namespace CSharp_MD5 {
             char resposta = string.IsNullOrEmpty(linhaResposta) ? ' ' : linhaResposta[0];
             if (resposta == 'S' || resposta == 's') {
                 Console.WriteLine("\nInforme novamente a senha: ");
-                string senhaUsuario2 = Console.ReadLine();
+                string senhaUsuario2 = Console.ReadLine() ?? "";
                 bool verificaSenha = TrataHash.VerificaMD5Hash(senhaUsuario2, descricao);
                 Console.WriteLine("--------------------");
                 if (verificaSenha) {

@@ -5,7 +5,7 @@ using System.Security.Cryptography;
 namespace CSharp_MD5 {
     public class TrataHash {
         public static string GeraMD5Hash(string texto) {
-            MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider();
+            using MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider();
             byte[] hashMD5 = md5.ComputeHash(Encoding.Default.GetBytes(texto));
             StringBuilder stringBuilder = new StringBuilder();
             for (int i = 0; i < hashMD5.Length; i++) {
