@@ -6,9 +6,9 @@ namespace CSharp_MD5 {
             Console.WriteLine("Informe a Senha: ");
             string senhaUsuario = Console.ReadLine() ?? "";
 
-            string descricao = TrataHash.GeraMD5Hash(senhaUsuario);
+            string hashSenha = TrataHash.GeraMD5Hash(senhaUsuario);
 
-            Console.WriteLine("O Hash gerado para a senha é : " + descricao);
+            Console.WriteLine("O Hash gerado para a senha é : " + hashSenha);
 
             Console.WriteLine("\nDeseja verificar o hash da senha ? Pression 'S' para verificar.");
             string linhaResposta = Console.ReadLine();
@@ -16,7 +16,7 @@ namespace CSharp_MD5 {
             if (resposta == 'S' || resposta == 's') {
                 Console.WriteLine("\nInforme novamente a senha: ");
                 string senhaUsuario2 = Console.ReadLine() ?? "";
-                bool verificaSenha = TrataHash.VerificaMD5Hash(senhaUsuario2, descricao);
+                bool verificaSenha = TrataHash.VerificaMD5Hash(senhaUsuario2, hashSenha);
                 Console.WriteLine("--------------------");
                 if (verificaSenha) {
                     Console.WriteLine("\nO valor do HASH Confere...");
